@@ -23,6 +23,11 @@ namespace CommonAIClient.Client
 			this.layer = new ZoneLayer(datas, this);
 		}
 		
+		public void AddTask(Task task)
+		{
+			task_queue.Enqueue(task);
+		}
+
 		public virtual void BeginUpdate(int intervalMS)
 		{
 			layer.BeginUpdate(intervalMS);

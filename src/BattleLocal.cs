@@ -1,5 +1,7 @@
 using CommonAI.Zone;
 using CommonAI.Zone.Instance;
+using CommonAI.Zone.Replay;
+using CommonAI.Zone.ZoneEditor;
 
 namespace CommonAIClient.Client
 {
@@ -8,6 +10,22 @@ namespace CommonAIClient.Client
 	// no error handler needed (most error handle function are for net communication)
 	public abstract partial class BattleLocal : AbstractBattle, InstanceZoneListener
 	{
+		InstanceZoneObject mSender;
+		BattleRecorder mRecorder;
+		int mSendPack, mRecvPack;
+		public abstract EditorScene Zone { get; }
+
+		public BattleLocal(EditorTemplates datas, BattleRecorder recorder) : base(datas)
+		{
+			this.mRecorder = recorder;
+		}
+
+		public override void BeginUpdate(int intervalMS)
+		{
+			base.BeginUpdate(intervalMS);
+			Zone.Update(intervalMS);
+		}
+
 		public override void SendAction(Action action)
 		{
 			// The sender is looked up lazily and cached; until the layer has an actor, actions go
