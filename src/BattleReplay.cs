@@ -13,7 +13,7 @@ namespace CommonAIClient.Client
 		{
 			this.mRecordPlayer = player;
 			// The returned scene data is never used here; only the load call itself remains.
-			SceneData sdata = data_root.LoadScene(player.SceneID, true, false);
+			data_root.LoadScene(player.SceneID, true, false);
 			// Playback feeds recorded events directly, so the layer must not sync the actor.
 			Layer.ActorSyncMode = SyncMode.None; // replay needn't sync.
 			
